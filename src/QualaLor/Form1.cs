@@ -144,7 +144,6 @@ namespace QualaLor
             // Loads the stored main values into GlobalV.Main so GetMain can show them.
             RegistryFactory.GetDefaults();
             GetMain();
-            PopulateBaudRate();
             GetCalibration();
             RegistryFactory.GetHelpMenu();
             SerialControlsIsEnabled(false);
@@ -1072,6 +1071,10 @@ namespace QualaLor
         {
 
             RegistryFactory.GetSettings();
+            // The baud combo and the checkboxes below each save every setting through
+            // SetSettings, so the stored direction and tooltip state are kept aside first.
+            bool MotorDirection = GlobalV.Settings.MotorDirection;
+            bool Tooltips = GlobalV.Settings.Tooltips;
 
             BallscrewPitch_tb.Text = Convert.ToString(GlobalV.Settings.BallscrewPitch);
             Homespd_tb.Text = Convert.ToString(GlobalV.Settings.HomeSpeed);
@@ -1080,10 +1083,11 @@ namespace QualaLor
             Motorstep_tb.Text = Convert.ToString(GlobalV.Settings.MotorSteps);
             posOffset_tb.Text = Convert.ToString(GlobalV.Settings.PositionOffset);
             Seekspd_tb.Text = Convert.ToString(GlobalV.Settings.SeekSpeed);
-            // Checkboxes are set after the text boxes because their CheckedChanged handlers call
-            // SetSettings, which reads back every text box.
-            MotorDirection_cb.Checked = (bool)GlobalV.Settings.MotorDirection;
-            Tooltip_cb.Checked = (bool)GlobalV.Settings.Tooltips;
+            // Checkboxes are set after the text boxes and the baud combo because their
+            // CheckedChanged handlers call SetSettings, which reads back every one of them.
+            PopulateBaudRate();
+            MotorDirection_cb.Checked = MotorDirection;
+            Tooltip_cb.Checked = Tooltips;
         }
         public void SetSettings()
         {
@@ -1121,9 +1125,9 @@ namespace QualaLor
             Height_tb.Text = Convert.ToString(GlobalV.Main.Height);
             Jog_Inc_tb.Text = Convert.ToString(GlobalV.Main.JogIncrement);
             Jog_Speed_tb.Text = Convert.ToString(GlobalV.Main.Speed);
-            RampCheck_cb.Checked = GlobalV.Main.Ramping;
             Ramp_Pause_tb.Text = Convert.ToString(GlobalV.Main.RampPause);
             Ramp_Step_tb.Text = Convert.ToString(GlobalV.Main.RampStep);
+            RampCheck_cb.Checked = GlobalV.Main.Ramping;
             // Cleared last because setting RampCheck_cb.Checked above can raise CheckedChanged,
             // which calls SetMain and marks the preset unsaved.
             presetSaveFlag = false;
