@@ -25,5 +25,56 @@ namespace QualaLor.Tests
             Assert.Equal("100", Ui.Get<TextBox>(f, "Jog_Speed_tb").Text);
             Assert.Equal("100", RegistryFactory.GetRegistry("DMainSpeed"));
         }
+
+        [Fact]
+        public void SettingsAndMainValuesComeBackInANewWindow()
+        {
+            Form1 f = Ui.Open();
+            Ui.Get<CheckBox>(f, "MotorDirection_cb").Checked = false;
+            Ui.Get<CheckBox>(f, "Tooltip_cb").Checked = true;
+            Ui.Get<ComboBox>(f, "BaudRate_combo").SelectedItem = "9600";
+            Ui.Type(f, "Homespd_tb", "50");
+            Ui.Type(f, "Ramp_Pause_tb", "33");
+            Ui.Type(f, "Ramp_Step_tb", "44");
+            Ui.Type(f, "Height_tb", "400");
+            f.Dispose();
+
+            Form1 g = Ui.Open();
+            Assert.False(Ui.Get<CheckBox>(g, "MotorDirection_cb").Checked);
+            Assert.True(Ui.Get<CheckBox>(g, "Tooltip_cb").Checked);
+            Assert.False(Ui.Get<ToolTip>(g, "MainTT").Active);
+            Assert.Equal("9600", Ui.Get<ComboBox>(g, "BaudRate_combo").SelectedItem);
+            Assert.Equal("50", Ui.Get<TextBox>(g, "Homespd_tb").Text);
+            Assert.Equal("33", Ui.Get<TextBox>(g, "Ramp_Pause_tb").Text);
+            Assert.Equal("44", Ui.Get<TextBox>(g, "Ramp_Step_tb").Text);
+            Assert.Equal("400", Ui.Get<TextBox>(g, "Height_tb").Text);
+        }
+
+        [Fact]
+        public void BackupTextHoldsTheStoredValuesAndPresets()
+        {
+            Form1 f = Ui.Open();
+            RegistryFactory.SavePreset();
+            // Mono's registry keeps key names in lower case.
+            string text = RegistryFactory.GetRegistryFile().ToLowerInvariant();
+            Assert.StartsWith("windows registry editor version 5.00\n\n[hkey_current_user\\mopautilitytool]\n", text);
+            Assert.Contains("\n\"settingsballscrewpitch\"=\"5\"", text);
+            Assert.Contains("\n\n[hkey_current_user\\mopautilitytool\\presets\\default]\n", text);
+            Assert.Contains("\n\"mainname\"=\"default\"", text);
+        }
+
+        [Fact]
+        public void ClearUserDataGivesDefaultsAfterRestart()
+        {
+            Form1 f = Ui.Open();
+            Ui.Type(f, "Homespd_tb", "50");
+            RegistryFactory.SavePreset();
+            f.Dispose();
+            Ui.ClearStore();
+
+            Form1 g = Ui.Open();
+            Assert.Equal("30", Ui.Get<TextBox>(g, "Homespd_tb").Text);
+            Assert.Empty(Ui.Get<ListBox>(g, "Preset_listbox").Items);
+        }
     }
 }

@@ -54,7 +54,9 @@ namespace QualaLor.Tests
                 if (dlg == null) { return; }
                 answered.Add(dlg);
                 seen.Add(dlg.Text);
-                queue.Dequeue()(dlg);
+                // Posted, so the timer is free to answer a box that the action itself opens.
+                Action<Form> act = queue.Dequeue();
+                dlg.BeginInvoke(new MethodInvoker(() => act(dlg)));
                 if (queue.Count == 0) { t.Stop(); }
             };
             t.Start();
