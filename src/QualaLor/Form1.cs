@@ -889,8 +889,9 @@ namespace QualaLor
                 {
 
                     // A new connection always starts unhomed, and replies are routed to
-                    // RecievePTHATCommand from here on.
+                    // RecievePTHATCommand from here on, once however often Connect is clicked.
                     GlobalV.Homed = 0;
+                    PTHAT.incomChanged -= RecievePTHATCommand;
                     PTHAT.incomChanged += RecievePTHATCommand;
                     Setstatus(true);
                     PTHATres_But.Enabled = true;

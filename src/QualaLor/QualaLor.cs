@@ -117,6 +117,26 @@ namespace QualaLor
             sp.Disposed += _disposed;
             sp.ErrorReceived += _errorRecieved;
             sp.Open();
+            // Mono never raises DataReceived, so there a background thread polls the port while it
+            // is open and hands each arrival to the same handler.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                SerialPort port = sp;
+                new System.Threading.Thread(() =>
+                {
+                    try
+                    {
+                        while (port.IsOpen)
+                        {
+                            if (port.BytesToRead > 0) _dataRecieved(port, null);
+                            System.Threading.Thread.Sleep(10);
+                        }
+                    }
+                    // Closing the port while it is being read ends the polling.
+                    catch (InvalidOperationException) { }
+                    catch (System.IO.IOException) { }
+                }) { IsBackground = true }.Start();
+            }
             return sp.IsOpen;
         }
         public static bool closeserial()
