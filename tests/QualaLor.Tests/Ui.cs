@@ -36,7 +36,9 @@ namespace QualaLor.Tests
 
         public static void Click(Form f, string button)
         {
-            Raise(Get<Control>(f, button), "OnClick", EventArgs.Empty);
+            Control c = Get<Control>(f, button);
+            Assert.True(c.Enabled, button + " is disabled");
+            Raise(c, "OnClick", EventArgs.Empty);
         }
 
         /// <summary>
