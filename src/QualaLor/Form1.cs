@@ -104,7 +104,7 @@ namespace QualaLor
         private ToolTip MainTT = new ToolTip();
         private void InitToolTips(int AutoDelay = 10000, int InitDelay = 1000, int ReDelay = 500)
         {
-            var tooltip = new ToolTip();
+            var tooltip = MainTT;
             tooltip.AutoPopDelay = AutoDelay;
             tooltip.InitialDelay = InitDelay;
             tooltip.ReshowDelay = ReDelay;

@@ -61,7 +61,7 @@ namespace QualaLor
             this.AcceptButton = this.OK_But;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(320, 118);
+            this.ClientSize = new System.Drawing.Size(320, 130);
             this.ControlBox = false;
             this.Controls.Add(this.Cancel_But);
             this.Controls.Add(this.OK_But);

@@ -50,7 +50,7 @@ namespace QualaLor
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(360, 128);
+            this.ClientSize = new System.Drawing.Size(360, 140);
             this.ControlBox = false;
             this.Controls.Add(this.Stop_But);
             this.Controls.Add(this.Info_lb);

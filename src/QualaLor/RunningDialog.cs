@@ -40,11 +40,14 @@ namespace QualaLor
             }
         }
 
+        /// <summary>
+        /// Tries again on every tick, since a close is refused while a modal box is open; the timer
+        /// goes with the dialog.
+        /// </summary>
         private void RunningTimer_Tick(object sender, EventArgs e)
         {
             if (!GlobalV.Running)
             {
-                RunningTimer.Stop();
                 Close();
             }
         }

@@ -234,6 +234,8 @@ namespace QualaLor.Tests
             Assert.Equal("1", RegistryFactory.GetRegistry("Calibrated"));
             Assert.Equal(pulses / 200.0 / 720, Convert.ToDouble(RegistryFactory.GetRegistry("CalibrateDrift")), 9);
             Assert.Equal("770.000 mm", Text("Position_tb"));
+            // The running dialogs left behind the height prompts close once they are answered.
+            Ui.Pump(() => !Application.OpenForms.OfType<RunningDialog>().Any());
         }
     }
 }
