@@ -222,10 +222,18 @@ namespace QualaLor.Tests
                     Ui.Click(d, "OK_But");
                 };
             }
-            var seen = Ui.Answer(Ui.With(DialogResult.Yes), height("770"), Ui.With(DialogResult.OK), height("50"), Ui.With(DialogResult.OK));
+            // A height that is not a number is refused and the prompt stays for another.
+            Action<Form> refusedThen770 = d =>
+            {
+                height("a lot")(d);
+                Assert.True(d.Visible);
+                height("770")(d);
+            };
+            var seen = Ui.Answer(Ui.With(DialogResult.Yes), refusedThen770, Ui.With(DialogResult.OK), Ui.With(DialogResult.OK), height("50"), Ui.With(DialogResult.OK));
             Ui.Click(f, "Home_But");
             StopWhenRunning(true);
-            Ui.Pump(() => seen.Count == 5 && GlobalV.Homed == 5 && Idle(), 20000);
+            Ui.Pump(() => seen.Count == 6 && GlobalV.Homed == 5 && Idle(), 20000);
+            Assert.Equal(new[] { "Calibration", "Calibration", "Format Error!.", "Calibration", "Calibration", "Calibration" }, seen);
 
             int pulses = CountedPulses();
             Assert.Equal(Convert.ToString(pulses), RegistryFactory.GetRegistry("CalibratePulses"));

@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +26,49 @@ namespace QualaLor.Tests
             Assert.Equal(new[] { "Format Error!." }, seen);
             Assert.Equal("100", Ui.Get<TextBox>(f, "Jog_Speed_tb").Text);
             Assert.Equal("100", RegistryFactory.GetRegistry("DMainSpeed"));
+        }
+
+        [Fact]
+        public void TextThatIsNotANumberOrBelowTheMinimumIsSetToTheMinimum()
+        {
+            Form1 f = Ui.Open();
+            var seen = Ui.Answer(Ui.With(DialogResult.OK), Ui.With(DialogResult.OK));
+            Ui.Type(f, "Ramp_Step_tb", "12.5");
+            Ui.Type(f, "Homespd_tb", "-3");
+            Assert.Equal(new[] { "Format Error!.", "Format Error!." }, seen);
+            Assert.Equal("1", Ui.Get<TextBox>(f, "Ramp_Step_tb").Text);
+            Assert.Equal("0.1", RegistryFactory.GetRegistry("SettingsHomeSpeed"));
+        }
+
+        [Fact]
+        public void SplashOpensGettingStartedUntilItIsTurnedOffAndTheTabsOpenAboutAndHelp()
+        {
+            Form1 f = Ui.Open();
+            Ui.Pump(() => Application.OpenForms.OfType<GettingStartedSplash>().Any());
+            Assert.False(Application.OpenForms.OfType<Splash>().Any());
+            Ui.Get<CheckBox>(Application.OpenForms.OfType<GettingStartedSplash>().First(), "DisableStartup_cb").Checked = true;
+
+            TabControl tabs = Ui.Get<TabControl>(f, "MainTabs");
+            tabs.SelectedIndex = 2;
+            Assert.True(Ui.Get<Button>(Application.OpenForms.OfType<Splash>().Single(), "Close_But").Visible);
+            tabs.SelectedIndex = 3;
+            Assert.Single(Application.OpenForms.OfType<GettingStartedSplash>());
+            Assert.Equal(0, tabs.SelectedIndex);
+            Ui.CloseAll();
+
+            Ui.Open();
+            DateTime end = DateTime.Now.AddSeconds(4);
+            Ui.Pump(() => DateTime.Now > end);
+            Assert.False(Application.OpenForms.OfType<GettingStartedSplash>().Any());
+        }
+
+        [Fact]
+        public void RepliesSplitAcrossChunksAreHeldUntilWhole()
+        {
+            PTHAT.Incommand = "RI00FW*CI0";
+            Assert.Equal("RI00FW*", PTHAT.Incommand);
+            PTHAT.Incommand = "0FW*";
+            Assert.Equal("CI00FW*", PTHAT.Incommand);
         }
 
         [Fact]
