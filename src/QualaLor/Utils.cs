@@ -82,12 +82,17 @@ namespace QualaLor
             return isJog ? GlobalV.Main.JogIncrement : Math.Abs(GlobalV.Main.Height - GetCurrentPosition);
         }
 
+        private static int GetmmPulses(double mm)
+        {
+            return Convert.ToInt32(Math.Round(mm * PulsesPermm));
+        }
+
         /// <summary>
         /// The distance in pulses, corrected by the calibration drift multiplier.
         /// </summary>
         public static int GetPulses(bool isJog)
         {
-            return Convert.ToInt32(Math.Round(GetDistance(isJog) * PulsesPermm * GlobalV.Calibration.Drift));
+            return GetmmPulses(GetDistance(isJog) * GlobalV.Calibration.Drift);
         }
 
         /// <summary>
@@ -108,12 +113,12 @@ namespace QualaLor
 
         public static int Get10mmOffset
         {
-            get { return Convert.ToInt32(Math.Round(10 * PulsesPermm)); }
+            get { return GetmmPulses(10); }
         }
 
         public static int GetHomePulses
         {
-            get { return Convert.ToInt32(Math.Round(GlobalV.Settings.HomeOffset * PulsesPermm)); }
+            get { return GetmmPulses(GlobalV.Settings.HomeOffset); }
         }
 
         #endregion
