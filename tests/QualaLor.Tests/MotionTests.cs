@@ -128,9 +128,7 @@ namespace QualaLor.Tests
             Connect();
             Ui.Click(f, "GetFirmware_But");
             Ui.Pump(() => Log().Count(l => l.Contains("RX-")) >= 2);
-            Application.DoEvents();
-            System.Threading.Thread.Sleep(200);
-            Application.DoEvents();
+            Ui.Wait(200);
             Assert.Equal("RI00FW*CI00FW*", Text("Recieve_tb"));
             Assert.Equal(new[] { "RX- RI00FW*", "RX- CI00FW*" }, Log().Where(l => l.Contains("RX-")).Select(l => l.Substring(10)));
         }

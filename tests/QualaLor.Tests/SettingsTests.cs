@@ -57,8 +57,7 @@ namespace QualaLor.Tests
             Ui.CloseAll();
 
             Ui.Open();
-            DateTime end = DateTime.Now.AddSeconds(4);
-            Ui.Pump(() => DateTime.Now > end);
+            Ui.Wait(4000);
             Assert.False(Application.OpenForms.OfType<GettingStartedSplash>().Any());
         }
 

@@ -82,6 +82,15 @@ namespace QualaLor.Tests
         }
 
         /// <summary>
+        /// Keeps the message loop running for a while, for what must not happen in that time.
+        /// </summary>
+        public static void Wait(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            Pump(() => DateTime.Now > end, ms + 1000);
+        }
+
+        /// <summary>
         /// A fresh store, as after Clear User Data and a restart: the tree is deleted and
         /// RegistryFactory opens it again on its next use.
         /// </summary>
