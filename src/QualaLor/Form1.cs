@@ -152,7 +152,7 @@ namespace QualaLor
             UpdatePos(0, PositionDecider.Zero, false);
             PTHATres_But.Enabled = false;
 
-            Splash sp = new Splash();
+            sp = new Splash();
             sp.about = false;
             sp.Show();
         }
@@ -340,8 +340,9 @@ namespace QualaLor
                             double Newpos;
                             // The distance is positive when the reported direction flag matches
                             // the configured motor direction (the one jog Up uses) and negative
-                            // otherwise.
-                            Newpos = (((input.Substring(2, 1) == "1") ? true : false) == getMdir()) ? (Utils.GetTruemm(val)) : (Utils.GetTruemm(val)) * (-1);
+                            // otherwise. Like a planned move, the count is freed of the drift
+                            // correction first.
+                            Newpos = (((input.Substring(2, 1) == "1") ? true : false) == getMdir()) ? (Utils.GetTruemm(Convert.ToInt32(Math.Round(val * Utils.GetReverseMultiplier)))) : (Utils.GetTruemm(Convert.ToInt32(Math.Round(val * Utils.GetReverseMultiplier)))) * (-1);
                             // During the calibration run the count is kept as the calibration
                             // pulses and the position is left unchanged.
                             if (Cal2)

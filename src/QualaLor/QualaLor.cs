@@ -242,11 +242,11 @@ namespace QualaLor
             s += "C";
             s += axis.ToString();
             // Out of 0..125000 gives 0, not the nearest limit. The format then pads to 6 integer
-            // digits and rounds to 3 decimals. The decimal separator comes from the current
-            // culture.
+            // digits and rounds to 3 decimals. The decimal separator is always a dot, whatever
+            // the current culture.
             frequency = frequency > 125000 || frequency < 0 ? 0: frequency;
   
-            s += String.Format("{0:000000.000}", frequency);
+            s += String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:000000.000}", frequency);
             // Out of 1..4294967294 becomes 1. Formatting a double with no decimals rounds away any
             // fraction.
             pulsecount = pulsecount > 4294967294 || pulsecount < 1 ? 1 : pulsecount;
@@ -406,8 +406,8 @@ namespace QualaLor
         private static readonly string DefaultBoolName = "D00129";
 
         /// <summary>
-        /// Runs once per process. CreateSubKey opens the keys if they exist and creates them if
-        /// not.
+        /// Runs once per process, and again after ClearData. CreateSubKey opens the keys if they
+        /// exist and creates them if not.
         /// </summary>
         public static void InitialiseReg()
         {
@@ -575,11 +575,12 @@ namespace QualaLor
                     ret = (string)root.GetValue(Name);
             if (ret == null)
             {
-                ret = GlobalV.GetDefaultParam(Name);
+                // A default name carries the "D" prefix that GetDefaultParam does not know.
+                ret = GlobalV.GetDefaultParam(IsDefault ? Name.Substring(1) : Name);
                 if (IsDefault)
                 {
 
-                    SetRegistry("D" + Name, ret);
+                    SetRegistry(Name, ret);
                 }
                 else
                 {
@@ -593,11 +594,14 @@ namespace QualaLor
         {
             InitialiseReg();
             string ret;
-                ret = (string)presetroot.CreateSubKey(SubKey).GetValue(Name);
+            using (RegistryKey key = presetroot.CreateSubKey(SubKey))
+            {
+                ret = (string)key.GetValue(Name);
+            }
             if (ret == null)
             {
                 ret = GlobalV.GetDefaultParam(Name);
-                SetRegistry(Name, ret);
+                SetRegistry(Name, ret, SubKey);
             }
             return ret;
         }
@@ -618,7 +622,10 @@ namespace QualaLor
         {
             InitialiseReg();
             string output = Convert.ToString(value);
-            presetroot.CreateSubKey(SubKey).SetValue(Name, output);
+            using (RegistryKey key = presetroot.CreateSubKey(SubKey))
+            {
+                key.SetValue(Name, output);
+            }
         }
 
         /// <summary>
@@ -755,18 +762,22 @@ namespace QualaLor
             string[] a = origin.GetSubKeyNames();
             for (int i =0; i<a.Length; i++)
             {
-                loopVals(origin.OpenSubKey(a[i]), ref s);
+                using (RegistryKey key = origin.OpenSubKey(a[i]))
+                {
+                    loopVals(key, ref s);
+                }
             }
         }
 
         /// <summary>
         /// Deletes the whole tree, including presets and the defaults marker, so the next
-        /// CheckDefault on a fresh tree returns false.
+        /// CheckDefault recreates the tree and returns false.
         /// </summary>
         public static void ClearData()
         {
             InitialiseReg();
             Registry.CurrentUser.DeleteSubKeyTree(GlobalV.RootName);
+            init = false;
         }
     }
 }

@@ -119,7 +119,7 @@ static class PthatStandIn
         {
             if (c.Length == 36 && c.StartsWith("I") && c.Substring(3, 2) == "CX")
             {
-                frequency = double.Parse(c.Substring(5, 10), CultureInfo.InvariantCulture);
+                frequency = double.Parse(c.Substring(5, 10), NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
                 pulses = long.Parse(c.Substring(15, 10));
                 up = c[25] == '1';
                 finishRamp = c[27] == '1';

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -159,7 +160,17 @@ namespace QualaLor.Tests
             Connect();
             Home();
             Ui.Type(f, "Height_tb", "400");
-            Ui.Click(f, "GoToHeight_But");
+            // A culture with a decimal comma still sends the frequency with a dot.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Ui.Click(f, "GoToHeight_But");
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Ui.Pump(() => Text("Position_tb") == "400.000 mm" && Idle());
         }
 
@@ -168,12 +179,14 @@ namespace QualaLor.Tests
         {
             Connect();
             Home();
+            // A calibrated drift: the counted pulses hold the correction that the position must not.
+            GlobalV.Calibration.Drift = 1.25;
             Ui.Type(f, "Jog_Speed_tb", "5");
             Ui.Type(f, "Height_tb", "100");
             Ui.Click(f, "GoToHeight_But");
             StopWhenRunning();
             Ui.Pump(() => Log().Any(l => l.Contains("RX- CI00XP*")) && Idle());
-            double expected = 765 - CountedPulses() / 200.0;
+            double expected = 765 - Math.Round(CountedPulses() / 1.25) / 200.0;
             Assert.True(expected > 100 && expected < 765);
             Assert.Equal(String.Format("{0:000.000}", expected) + " mm", Text("Position_tb"));
             Assert.Equal(5, GlobalV.Homed);

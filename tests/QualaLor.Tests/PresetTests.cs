@@ -27,17 +27,24 @@ namespace QualaLor.Tests
         {
             Form1 f = Ui.Open();
             ListBox list = Ui.Get<ListBox>(f, "Preset_listbox");
+            CheckBox ramping = Ui.Get<CheckBox>(f, "RampCheck_cb");
             Ui.Type(f, "Height_tb", "321");
+            Ui.Type(f, "Ramp_Pause_tb", "12");
+            ramping.Checked = false;
             Ui.Answer(d => SaveAs(d, "p1"));
             Ui.Click(f, "Preset_Save_tb");
             Assert.Equal(new object[] { "p1" }, list.Items.Cast<object>());
 
             Ui.Type(f, "Height_tb", "123");
+            ramping.Checked = true;
+            Ui.Type(f, "Ramp_Pause_tb", "33");
             list.SelectedItem = "p1";
             var seen = Ui.Answer(Ui.With(DialogResult.Yes));
             Ui.Click(f, "Preset_Load_tb");
             Assert.Equal(new[] { "Current preset not saved." }, seen);
             Assert.Equal("321", Ui.Get<TextBox>(f, "Height_tb").Text);
+            Assert.False(ramping.Checked);
+            Assert.Equal("12", Ui.Get<TextBox>(f, "Ramp_Pause_tb").Text);
 
             Ui.Answer(Ui.With(DialogResult.Yes));
             Ui.Click(f, "Preset_Delete_tb");

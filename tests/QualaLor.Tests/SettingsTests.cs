@@ -87,6 +87,7 @@ namespace QualaLor.Tests
             Assert.False(Ui.Get<CheckBox>(g, "MotorDirection_cb").Checked);
             Assert.True(Ui.Get<CheckBox>(g, "Tooltip_cb").Checked);
             Assert.False(Ui.Get<ToolTip>(g, "MainTT").Active);
+            Assert.Equal(10000, Ui.Get<ToolTip>(g, "MainTT").AutoPopDelay);
             Assert.Equal("9600", Ui.Get<ComboBox>(g, "BaudRate_combo").SelectedItem);
             Assert.Equal("50", Ui.Get<TextBox>(g, "Homespd_tb").Text);
             Assert.Equal("33", Ui.Get<TextBox>(g, "Ramp_Pause_tb").Text);

@@ -98,7 +98,6 @@ namespace QualaLor.Tests
         {
             RegistryFactory.InitialiseReg();
             RegistryFactory.ClearData();
-            typeof(RegistryFactory).GetField("init", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
         }
 
         public static Form1 Open()
