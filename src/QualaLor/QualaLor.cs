@@ -577,15 +577,7 @@ namespace QualaLor
             {
                 // A default name carries the "D" prefix that GetDefaultParam does not know.
                 ret = GlobalV.GetDefaultParam(IsDefault ? Name.Substring(1) : Name);
-                if (IsDefault)
-                {
-
-                    SetRegistry(Name, ret);
-                }
-                else
-                {
-                    SetRegistry(Name, ret);
-                }
+                SetRegistry(Name, ret);
             }
             return ret;
         }

@@ -20,7 +20,7 @@ namespace QualaLor.Tests
 
         public MotionTests()
         {
-            Ui.ClearStore();
+            RegistryFactory.ClearData();
             GlobalV.Running = false;
             GlobalV.Stopping = false;
             string dll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/PthatStandIn/bin/Debug/net10.0/PthatStandIn.dll");

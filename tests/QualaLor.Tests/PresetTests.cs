@@ -8,7 +8,7 @@ namespace QualaLor.Tests
     {
         public PresetTests()
         {
-            Ui.ClearStore();
+            RegistryFactory.ClearData();
         }
 
         public void Dispose()

@@ -9,7 +9,7 @@ namespace QualaLor.Tests
     {
         public SettingsTests()
         {
-            Ui.ClearStore();
+            RegistryFactory.ClearData();
         }
 
         public void Dispose()
@@ -115,7 +115,7 @@ namespace QualaLor.Tests
             Ui.Type(f, "Homespd_tb", "50");
             RegistryFactory.SavePreset();
             f.Dispose();
-            Ui.ClearStore();
+            RegistryFactory.ClearData();
 
             Form1 g = Ui.Open();
             Assert.Equal("30", Ui.Get<TextBox>(g, "Homespd_tb").Text);

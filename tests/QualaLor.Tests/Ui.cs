@@ -90,16 +90,6 @@ namespace QualaLor.Tests
             Pump(() => DateTime.Now > end, ms + 1000);
         }
 
-        /// <summary>
-        /// A fresh store, as after Clear User Data and a restart: the tree is deleted and
-        /// RegistryFactory opens it again on its next use.
-        /// </summary>
-        public static void ClearStore()
-        {
-            RegistryFactory.InitialiseReg();
-            RegistryFactory.ClearData();
-        }
-
         public static Form1 Open()
         {
             var f = new Form1();
