@@ -35,9 +35,9 @@ namespace QualaLor
             this.label21 = new System.Windows.Forms.Label();
             this.Jog_Inc_tb = new System.Windows.Forms.TextBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.Preset_Load_tb = new System.Windows.Forms.Button();
-            this.Preset_Delete_tb = new System.Windows.Forms.Button();
-            this.Preset_Save_tb = new System.Windows.Forms.Button();
+            this.Preset_Load_But = new System.Windows.Forms.Button();
+            this.Preset_Delete_But = new System.Windows.Forms.Button();
+            this.Preset_Save_But = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.SetHeight_But = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
@@ -367,9 +367,9 @@ namespace QualaLor
             // groupBox2
             // 
             this.groupBox2.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.groupBox2.Controls.Add(this.Preset_Load_tb);
-            this.groupBox2.Controls.Add(this.Preset_Delete_tb);
-            this.groupBox2.Controls.Add(this.Preset_Save_tb);
+            this.groupBox2.Controls.Add(this.Preset_Load_But);
+            this.groupBox2.Controls.Add(this.Preset_Delete_But);
+            this.groupBox2.Controls.Add(this.Preset_Save_But);
             this.groupBox2.Controls.Add(this.Preset_listbox);
             this.groupBox2.Location = new System.Drawing.Point(536, 5);
             this.groupBox2.Margin = new System.Windows.Forms.Padding(2);
@@ -380,41 +380,41 @@ namespace QualaLor
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Presets";
             // 
-            // Preset_Load_tb
+            // Preset_Load_But
             // 
-            this.Preset_Load_tb.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.Preset_Load_tb.Location = new System.Drawing.Point(64, 240);
-            this.Preset_Load_tb.Margin = new System.Windows.Forms.Padding(2);
-            this.Preset_Load_tb.Name = "Preset_Load_tb";
-            this.Preset_Load_tb.Size = new System.Drawing.Size(56, 28);
-            this.Preset_Load_tb.TabIndex = 16;
-            this.Preset_Load_tb.Text = "Load";
-            this.Preset_Load_tb.UseVisualStyleBackColor = true;
-            this.Preset_Load_tb.Click += new System.EventHandler(this.Preset_Load_tb_Click);
+            this.Preset_Load_But.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.Preset_Load_But.Location = new System.Drawing.Point(64, 240);
+            this.Preset_Load_But.Margin = new System.Windows.Forms.Padding(2);
+            this.Preset_Load_But.Name = "Preset_Load_But";
+            this.Preset_Load_But.Size = new System.Drawing.Size(56, 28);
+            this.Preset_Load_But.TabIndex = 16;
+            this.Preset_Load_But.Text = "Load";
+            this.Preset_Load_But.UseVisualStyleBackColor = true;
+            this.Preset_Load_But.Click += new System.EventHandler(this.Preset_Load_But_Click);
             // 
-            // Preset_Delete_tb
+            // Preset_Delete_But
             // 
-            this.Preset_Delete_tb.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.Preset_Delete_tb.Location = new System.Drawing.Point(191, 241);
-            this.Preset_Delete_tb.Margin = new System.Windows.Forms.Padding(2);
-            this.Preset_Delete_tb.Name = "Preset_Delete_tb";
-            this.Preset_Delete_tb.Size = new System.Drawing.Size(56, 28);
-            this.Preset_Delete_tb.TabIndex = 17;
-            this.Preset_Delete_tb.Text = "Delete";
-            this.Preset_Delete_tb.UseVisualStyleBackColor = true;
-            this.Preset_Delete_tb.Click += new System.EventHandler(this.Preset_Delete_tb_Click);
+            this.Preset_Delete_But.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.Preset_Delete_But.Location = new System.Drawing.Point(191, 241);
+            this.Preset_Delete_But.Margin = new System.Windows.Forms.Padding(2);
+            this.Preset_Delete_But.Name = "Preset_Delete_But";
+            this.Preset_Delete_But.Size = new System.Drawing.Size(56, 28);
+            this.Preset_Delete_But.TabIndex = 17;
+            this.Preset_Delete_But.Text = "Delete";
+            this.Preset_Delete_But.UseVisualStyleBackColor = true;
+            this.Preset_Delete_But.Click += new System.EventHandler(this.Preset_Delete_But_Click);
             // 
-            // Preset_Save_tb
+            // Preset_Save_But
             // 
-            this.Preset_Save_tb.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.Preset_Save_tb.Location = new System.Drawing.Point(4, 241);
-            this.Preset_Save_tb.Margin = new System.Windows.Forms.Padding(2);
-            this.Preset_Save_tb.Name = "Preset_Save_tb";
-            this.Preset_Save_tb.Size = new System.Drawing.Size(56, 28);
-            this.Preset_Save_tb.TabIndex = 15;
-            this.Preset_Save_tb.Text = "Save";
-            this.Preset_Save_tb.UseVisualStyleBackColor = true;
-            this.Preset_Save_tb.Click += new System.EventHandler(this.Preset_Save_tb_Click);
+            this.Preset_Save_But.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.Preset_Save_But.Location = new System.Drawing.Point(4, 241);
+            this.Preset_Save_But.Margin = new System.Windows.Forms.Padding(2);
+            this.Preset_Save_But.Name = "Preset_Save_But";
+            this.Preset_Save_But.Size = new System.Drawing.Size(56, 28);
+            this.Preset_Save_But.TabIndex = 15;
+            this.Preset_Save_But.Text = "Save";
+            this.Preset_Save_But.UseVisualStyleBackColor = true;
+            this.Preset_Save_But.Click += new System.EventHandler(this.Preset_Save_But_Click);
             // 
             // groupBox1
             // 
@@ -1353,8 +1353,8 @@ namespace QualaLor
         private System.Windows.Forms.TabControl MainTabs;
         private System.Windows.Forms.TabPage Tab_Main;
         private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.Button Preset_Delete_tb;
-        private System.Windows.Forms.Button Preset_Save_tb;
+        private System.Windows.Forms.Button Preset_Delete_But;
+        private System.Windows.Forms.Button Preset_Save_But;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.TabPage Tab_Settings;
         private System.Windows.Forms.TextBox Height_tb;
@@ -1391,7 +1391,7 @@ namespace QualaLor
         private System.Windows.Forms.Label label21;
         private System.Windows.Forms.TextBox HomeOffset_tb;
         private System.Windows.Forms.Label label11;
-        private System.Windows.Forms.Button Preset_Load_tb;
+        private System.Windows.Forms.Button Preset_Load_But;
         private System.Windows.Forms.ListBox Preset_listbox;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;

@@ -68,9 +68,9 @@ namespace QualaLor
             SetTT(JogUp_But, "Move the machine upwards by the 'Jog Increment' value in mm.");
             SetTT(JogDown_But, "Move the machine downwards by the 'Jog Increment' value in mm.");
             SetTT(Home_But, "Home the machine, this must be performed every time the application starts.");
-            SetTT(Preset_Save_tb, "Save the preset settings and jog increment value with a unique name.");
-            SetTT(Preset_Load_tb, "Load the selected preset from the listbox above.");
-            SetTT(Preset_Delete_tb, "Delete the selected preset from the listbox above. This is irreversable.");
+            SetTT(Preset_Save_But, "Save the preset settings and jog increment value with a unique name.");
+            SetTT(Preset_Load_But, "Load the selected preset from the listbox above.");
+            SetTT(Preset_Delete_But, "Delete the selected preset from the listbox above. This is irreversable.");
             SetTT(RampCheck_cb, "Enabled/Disable Ramping, Enabled is recommended and is mandatory for high speeds.");
             SetTT(Preset_listbox, "Listbox showing all stored presets.");
             SetTT(BallscrewPitch_tb, "Pitch of ballscrew in mm.");
@@ -1011,17 +1011,17 @@ namespace QualaLor
 
         }
 
-        private void Preset_Save_tb_Click(object sender, EventArgs e)
+        private void Preset_Save_But_Click(object sender, EventArgs e)
         {
             SavePreset();
         }
 
-        private void Preset_Delete_tb_Click(object sender, EventArgs e)
+        private void Preset_Delete_But_Click(object sender, EventArgs e)
         {
             RemovePreset();
         }
 
-        private void Preset_Load_tb_Click(object sender, EventArgs e)
+        private void Preset_Load_But_Click(object sender, EventArgs e)
         {
             LoadPreset();
         }

@@ -32,7 +32,7 @@ namespace QualaLor.Tests
             Ui.Type(f, "Ramp_Pause_tb", "12");
             ramping.Checked = false;
             Ui.Answer(d => SaveAs(d, "p1"));
-            Ui.Click(f, "Preset_Save_tb");
+            Ui.Click(f, "Preset_Save_But");
             Assert.Equal(new object[] { "p1" }, list.Items.Cast<object>());
 
             Ui.Type(f, "Height_tb", "123");
@@ -40,19 +40,19 @@ namespace QualaLor.Tests
             Ui.Type(f, "Ramp_Pause_tb", "33");
             list.SelectedItem = "p1";
             var seen = Ui.Answer(Ui.With(DialogResult.Yes));
-            Ui.Click(f, "Preset_Load_tb");
+            Ui.Click(f, "Preset_Load_But");
             Assert.Equal(new[] { "Current preset not saved." }, seen);
             Assert.Equal("321", Ui.Get<TextBox>(f, "Height_tb").Text);
             Assert.False(ramping.Checked);
             Assert.Equal("12", Ui.Get<TextBox>(f, "Ramp_Pause_tb").Text);
 
             Ui.Answer(Ui.With(DialogResult.Yes));
-            Ui.Click(f, "Preset_Delete_tb");
+            Ui.Click(f, "Preset_Delete_But");
             Assert.Empty(list.Items);
 
             seen = Ui.Answer(Ui.With(DialogResult.OK), Ui.With(DialogResult.OK));
-            Ui.Click(f, "Preset_Load_tb");
-            Ui.Click(f, "Preset_Delete_tb");
+            Ui.Click(f, "Preset_Load_But");
+            Ui.Click(f, "Preset_Delete_But");
             Assert.Equal(new[] { "Preset Not Selected.", "Preset Not Selected." }, seen);
         }
 
@@ -61,7 +61,7 @@ namespace QualaLor.Tests
         {
             Form1 f = Ui.Open();
             Ui.Answer(d => SaveAs(d, "p1"));
-            Ui.Click(f, "Preset_Save_tb");
+            Ui.Click(f, "Preset_Save_But");
 
             var seen = Ui.Answer(d =>
             {
@@ -70,7 +70,7 @@ namespace QualaLor.Tests
                 Assert.True(d.Visible);
                 Ui.Click(d, "Cancel_But");
             }, Ui.With(DialogResult.OK), Ui.With(DialogResult.No), Ui.With(DialogResult.OK));
-            Ui.Click(f, "Preset_Save_tb");
+            Ui.Click(f, "Preset_Save_But");
             Assert.Equal(new[] { "Save Preset", "Preset Name Required.", "Overwrite Preset?.", "" }, seen);
         }
     }
