@@ -33,12 +33,12 @@ namespace QualaLor
     {
         RunningDialog Runningprompt;
         List<string> PresetList;
-        public bool Cal3;
+        public bool CalibrationRehome;
         bool presetSaveFlag = false;
         string RecieveCom;
         private bool LIMITHIT = false;
         public bool Limitsent = false;
-        double AposAmount = 0.0; PositionDecider AposDecider;
+        double FuturePosAmount = 0.0; PositionDecider FuturePosDecider;
         public enum PositionDecider
         {
             Update,
@@ -47,8 +47,8 @@ namespace QualaLor
             Zero,
             Inactive
         }
-        private bool Cal = false;
-        private bool Cal2 = false;
+        private bool Calibrating = false;
+        private bool CalibrationRun = false;
         public DebugDialog debugD;
         private void CreateTooltips()
         {
@@ -175,7 +175,7 @@ namespace QualaLor
                 Runningprompt.time = GlobalV.time;
                 Runningprompt.frm1 = this;
                 Runningprompt.current = (int)DateTimeOffset.Now.Millisecond;
-                Runningprompt.IsCalibration = this.Cal2;
+                Runningprompt.IsCalibration = this.CalibrationRun;
                 using (new CenterWinDialog(this)) { Runningprompt.Show(this); }
             }
         }
@@ -307,15 +307,15 @@ namespace QualaLor
             // Splits after each '*' and keeps it, so every reply token ends in '*' and can be
             // matched whole by the switch below. For example, "RI00SX*CI00SX*" gives "RI00SX*" and
             // "CI00SX*". A trailing '*' leaves an empty last token, which matches no case.
-            List<String> sp = Regex.Split(RecieveCom, "(?<=[*])").ToList();
+            List<String> replies = Regex.Split(RecieveCom, "(?<=[*])").ToList();
             if (Log_cb.Checked)
             {
-                ThreadHelper.AddToListBox(this, Log_lb, sp, false);
+                ThreadHelper.AddToListBox(this, Log_lb, replies, false);
                 if (GlobalV.DEBUG)
                 {
                     if (debugD != null)
                     {
-                        debugD.UpdateLog(sp, false);
+                        debugD.UpdateLog(replies, false);
                     }
                 }
             }
@@ -323,7 +323,7 @@ namespace QualaLor
             // by Utils.Get10mmOffset. 3 seeks again at seek speed and 4 moves off by the home
             // pulses. 5 is homed, 10 is a limit hit in use and 0 is not homed. Each controller
             // reply advances the stage, so the order of sends below is the homing sequence.
-            foreach (string input in sp)
+            foreach (string input in replies)
             {
                 // While a stop is in progress, a 14-character "XP" reply carries the pulses
                 // actually travelled. That count replaces the planned move, so the shown position
@@ -345,7 +345,7 @@ namespace QualaLor
                             Newpos = (((input.Substring(2, 1) == "1") ? true : false) == getMdir()) ? (Utils.GetTruemm(Convert.ToInt32(Math.Round(val * Utils.GetReverseMultiplier)))) : (Utils.GetTruemm(Convert.ToInt32(Math.Round(val * Utils.GetReverseMultiplier)))) * (-1);
                             // During the calibration run the count is kept as the calibration
                             // pulses and the position is left unchanged.
-                            if (Cal2)
+                            if (CalibrationRun)
                             {
                                 GlobalV.Calibration.Pulses = val;
                             }
@@ -363,7 +363,7 @@ namespace QualaLor
                     // branch runs.
                     case "CI00XP*":
                         GlobalV.Stopping = false;
-                        if (Cal2)
+                        if (CalibrationRun)
                         {
                             InputDialog id = new InputDialog();
                             
@@ -376,11 +376,11 @@ namespace QualaLor
                                 GlobalV.Calibration.Drift = Utils.GetDriftMultiplier;
                                 AlertBox("Calibration Complete!\nThe machine has a " + Convert.ToString(Utils.GetDrift) + "mm drift over " + Convert.ToString(GlobalV.Calibration.Max - GlobalV.Calibration.Min) + "mm. This has now been corrected.\nThe machine will now automatically Home.", "Calibration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 GlobalV.Calibration.Calibrated = 1;
-                                Cal2 = false;
-                                Cal = false;
-                                // Cal3 makes the next completed home shift the position offset so
-                                // the display reads the measured Max (see "CI00KY*").
-                                Cal3 = true;
+                                CalibrationRun = false;
+                                Calibrating = false;
+                                // CalibrationRehome makes the next completed home shift the position
+                                // offset so the display reads the measured Max (see "CI00KY*").
+                                CalibrationRehome = true;
                                 SetCalibration();
                                 // A fresh 500 ms limit-retry timer for the automatic re-home
                                 // started here. These steps repeat Home_But_Click.
@@ -487,7 +487,7 @@ namespace QualaLor
 
                                     // Applies the amount stored by SetFuturePosition before the
                                     // move was sent.
-                                    UpdatePos(AposAmount, AposDecider, true);
+                                    UpdatePos(FuturePosAmount, FuturePosDecider, true);
 
                                     SerialControlsIsEnabled(true, true, new int[] { 0 });
                                     MainViewEnabled(true);
@@ -619,11 +619,11 @@ namespace QualaLor
                             // Home is complete, and the position becomes PositionDefault -
                             // HomeOffset before any calibration shift.
                             UpdatePos(0, PositionDecider.Homed, false);
-                            if (!Cal)
+                            if (!Calibrating)
                             {
-                                if (Cal3 == true)
+                                if (CalibrationRehome == true)
                                 {
-                                    Cal3 = false;
+                                    CalibrationRehome = false;
 
                                     // Shifts the offset by the difference so the displayed
                                     // position equals the measured Max.
@@ -642,9 +642,10 @@ namespace QualaLor
                                 {
                                   AlertBox("The machine will now automatically move downwards. You will be Required to hit stop when it is around 50mm from the bottom limit switch.",
                                 "Calibration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                                // Cal2 marks the downward calibration run. Its stop is handled
-                                // through "RI00TX*", then the pulse-count reply, then "CI00XP*".
-                                Cal2 = true;
+                                // CalibrationRun marks the downward calibration run. Its stop is
+                                // handled through "RI00TX*", then the pulse-count reply, then
+                                // "CI00XP*".
+                                CalibrationRun = true;
                                 GlobalV.Calibration.Max = id._val;
                                 // An unbounded move in the opposite motor direction at home speed,
                                 // which the user ends with stop.
@@ -736,8 +737,8 @@ namespace QualaLor
         /// </summary>
         public void SetFuturePosition(double amount, PositionDecider PD)
         {
-            AposAmount = amount;
-            AposDecider = PD;
+            FuturePosAmount = amount;
+            FuturePosDecider = PD;
 
         }
         private delegate void UpdatePositionCallback(double amount, PositionDecider PD, Boolean isFuturePos);
@@ -753,7 +754,7 @@ namespace QualaLor
 
             // For a future update the stored decider decides whether anything happens. It is reset
             // to Inactive after use, so a later completion cannot apply the same move twice.
-            PositionDecider p = isFuturePos ? AposDecider : PD;
+            PositionDecider p = isFuturePos ? FuturePosDecider : PD;
             if (p != PositionDecider.Inactive)
             {
                 switch (PD)
@@ -786,7 +787,7 @@ namespace QualaLor
 
                     Position_tb.Text = String.Format("{0:000.000}", Pos) + " mm";
                 }
-                AposDecider = PositionDecider.Inactive;
+                FuturePosDecider = PositionDecider.Inactive;
             }
 
         }
@@ -1444,7 +1445,7 @@ namespace QualaLor
             }
         }
         /// <summary>
-        /// Resets the stored calibration to defaults and starts a home with Cal set. The
+        /// Resets the stored calibration to defaults and starts a home with Calibrating set. The
         /// calibration prompts then follow from the "CI00KY*" reply.
         /// </summary>
         public void CalibrateRoutine(Boolean isRecalibrate)
@@ -1455,7 +1456,7 @@ namespace QualaLor
             {
                 RegistryFactory.SetDefaultCalibrated();
                 GetCalibration();
-                Cal = true;
+                Calibrating = true;
                 LimitTriggerTimer = new System.Windows.Forms.Timer();
                 LimitTriggerTimer.Interval = 500;
                 LimitTriggerTimer.Tick += new EventHandler(Tm_Tick);
