@@ -104,13 +104,12 @@ namespace QualaLor
         private ToolTip MainTT = new ToolTip();
         private void InitToolTips(int AutoDelay = 10000, int InitDelay = 1000, int ReDelay = 500)
         {
-            var tooltip = MainTT;
-            tooltip.AutoPopDelay = AutoDelay;
-            tooltip.InitialDelay = InitDelay;
-            tooltip.ReshowDelay = ReDelay;
-            tooltip.UseAnimation = true;
-            tooltip.UseFading = true;
-            tooltip.ShowAlways = false;
+            MainTT.AutoPopDelay = AutoDelay;
+            MainTT.InitialDelay = InitDelay;
+            MainTT.ReshowDelay = ReDelay;
+            MainTT.UseAnimation = true;
+            MainTT.UseFading = true;
+            MainTT.ShowAlways = false;
         }
         public void SetTT(Control control, string msg)
         {
@@ -174,7 +173,7 @@ namespace QualaLor
                 Runningprompt = new RunningDialog();
                 Runningprompt.time = GlobalV.time;
                 Runningprompt.frm1 = this;
-                Runningprompt.current = (int)DateTimeOffset.Now.Millisecond;
+                Runningprompt.current = DateTimeOffset.Now.Millisecond;
                 Runningprompt.IsCalibration = this.CalibrationRun;
                 using (new CenterWinDialog(this)) { Runningprompt.Show(this); }
             }
@@ -253,7 +252,7 @@ namespace QualaLor
                 {
                     if (Params.Contains(i))
                     {
-                        _Controls[i].Enabled = isEnabled ? false : true;
+                        _Controls[i].Enabled = !isEnabled;
                     }
                     else
                     {
@@ -289,7 +288,7 @@ namespace QualaLor
                 {
                     if (Flip.Contains(i))
                     {
-                        _Controls[i].Enabled = isEnabled ? false : true;
+                        _Controls[i].Enabled = !isEnabled;
                     }
                     else
                     {
@@ -342,7 +341,7 @@ namespace QualaLor
                             // the configured motor direction (the one jog Up uses) and negative
                             // otherwise. Like a planned move, the count is freed of the drift
                             // correction first.
-                            Newpos = (((input.Substring(2, 1) == "1") ? true : false) == getMdir()) ? (Utils.GetTruemm(Convert.ToInt32(Math.Round(val * Utils.GetReverseMultiplier)))) : (Utils.GetTruemm(Convert.ToInt32(Math.Round(val * Utils.GetReverseMultiplier)))) * (-1);
+                            Newpos = ((input.Substring(2, 1) == "1") == getMdir()) ? (Utils.GetTruemm(Convert.ToInt32(Math.Round(val * Utils.GetReverseMultiplier)))) : (Utils.GetTruemm(Convert.ToInt32(Math.Round(val * Utils.GetReverseMultiplier)))) * (-1);
                             // During the calibration run the count is kept as the calibration
                             // pulses and the position is left unchanged.
                             if (CalibrationRun)
@@ -980,7 +979,7 @@ namespace QualaLor
         public bool IsWithinBounds(double distance)
         {
             double NextPos = Utils.GetCurrentPosition + distance;
-            return (NextPos > GlobalV.PositionDefault || NextPos < 0) ? false : true;
+            return !(NextPos > GlobalV.PositionDefault || NextPos < 0);
 
 
         }
@@ -1103,8 +1102,8 @@ namespace QualaLor
             GlobalV.SerialPort.BaudRate = Convert.ToInt32(BaudRate_combo.SelectedItem.ToString());
             GlobalV.Settings.SeekSpeed = Convert.ToDouble(Seekspd_tb.Text);
             GlobalV.Settings.PositionOffset = Convert.ToDouble(posOffset_tb.Text);
-            GlobalV.Settings.MotorDirection = (bool)MotorDirection_cb.Checked;
-            GlobalV.Settings.Tooltips = (bool)Tooltip_cb.Checked;
+            GlobalV.Settings.MotorDirection = MotorDirection_cb.Checked;
+            GlobalV.Settings.Tooltips = Tooltip_cb.Checked;
             RegistryFactory.SaveSettings();
         }
 
@@ -1117,7 +1116,7 @@ namespace QualaLor
             GlobalV.Main.Ramping = RampCheck_cb.Checked;
             GlobalV.Main.RampPause = Convert.ToInt32(Ramp_Pause_tb.Text);
             GlobalV.Main.RampStep = Convert.ToInt32(Ramp_Step_tb.Text);
-            RegistryFactory.SetDefault(); ;
+            RegistryFactory.SetDefault();
             // Any edit marks the preset as unsaved, and LoadPreset asks before discarding it.
             presetSaveFlag = true;
         }
@@ -1505,7 +1504,7 @@ namespace QualaLor
         }
         public static Boolean getMdir()
         {
-            return (bool)GlobalV.Settings.MotorDirection;
+            return GlobalV.Settings.MotorDirection;
         }
         /// <summary>
         /// True returns the opposite of the configured direction, which is used for downward moves
@@ -1513,17 +1512,17 @@ namespace QualaLor
         /// </summary>
         public static Boolean getMdir(Boolean OppositeResult)
         {
-            if (OppositeResult) { return (GlobalV.Settings.MotorDirection) ? false : true; }
+            if (OppositeResult) { return !GlobalV.Settings.MotorDirection; }
             else
             {
-                return (bool)GlobalV.Settings.MotorDirection;
+                return GlobalV.Settings.MotorDirection;
             }
         }
         public static Boolean IsCalibrated
         {
             get
             {
-                return GlobalV.Calibration.Calibrated == 1 ? true : false;
+                return GlobalV.Calibration.Calibrated == 1;
             }
         }
 

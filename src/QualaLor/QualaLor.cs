@@ -543,7 +543,7 @@ namespace QualaLor
         public static void GetHelpMenu()
         {
             // Anything other than exactly "True", including "true", reads as false.
-            GlobalV.helpMenu.DisableStartup = (((GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.HelpMenuStartup))) == "True") ? 1 : 0) == 1 ? true : false;
+            GlobalV.helpMenu.DisableStartup = GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.HelpMenuStartup)) == "True";
         }
 
         public static string Getroot
@@ -633,8 +633,8 @@ namespace QualaLor
             GlobalV.Settings.HomeOffset = Convert.ToDouble(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.SettingsHomeOffset)));
             GlobalV.Settings.MotorSteps = Convert.ToInt32(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.SettingsMotorSteps)));
             GlobalV.SerialPort.BaudRate = Convert.ToInt32(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.SerialPortBaudRate)));
-            GlobalV.Settings.MotorDirection = ((GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.SettingsMotorDirection))) == "True" ? 1 : 0) == 1 ? true : false;
-            GlobalV.Settings.Tooltips = ((GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.SettingsTooltip))) == "True" ? 1 : 0) == 1 ? true : false;
+            GlobalV.Settings.MotorDirection = GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.SettingsMotorDirection)) == "True";
+            GlobalV.Settings.Tooltips = GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.SettingsTooltip)) == "True";
 
         }
 
@@ -667,10 +667,10 @@ namespace QualaLor
 
         public static void GetPreset(string PresetName)
         {
-           GlobalV.Main.Name = Convert.ToString(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainName),PresetName));
+           GlobalV.Main.Name = GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainName),PresetName);
            GlobalV.Main.Height = Convert.ToDouble(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainHeight), PresetName));
            GlobalV.Main.JogIncrement = Convert.ToDouble(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainJogIncrement), PresetName));
-           GlobalV.Main.Ramping = ((GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainRamping), PresetName)) == "True" ? 1 : 0) == 1 ? true : false;
+           GlobalV.Main.Ramping = GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainRamping), PresetName) == "True";
            GlobalV.Main.RampPause = Convert.ToInt32(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainRampPause), PresetName));
            GlobalV.Main.RampStep = Convert.ToInt32(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainRampStep), PresetName));
            GlobalV.Main.Speed = Convert.ToDouble(GetRegistry(GlobalV.GetRegName(GlobalV.RegKeyNames.MainSpeed), PresetName));
@@ -702,10 +702,10 @@ namespace QualaLor
 
         public static void GetDefaults()
         {
-            GlobalV.Main.Name = Convert.ToString(GetRegistry("D"+GlobalV.GetRegName(GlobalV.RegKeyNames.MainName),true));
+            GlobalV.Main.Name = GetRegistry("D"+GlobalV.GetRegName(GlobalV.RegKeyNames.MainName),true);
             GlobalV.Main.Height = Convert.ToDouble(GetRegistry("D" + GlobalV.GetRegName(GlobalV.RegKeyNames.MainHeight), true));
             GlobalV.Main.JogIncrement = Convert.ToDouble(GetRegistry("D" + GlobalV.GetRegName(GlobalV.RegKeyNames.MainJogIncrement), true));
-            GlobalV.Main.Ramping = ((GetRegistry("D" + GlobalV.GetRegName(GlobalV.RegKeyNames.MainRamping), true)) == "True" ? 1 : 0) == 1 ? true : false;
+            GlobalV.Main.Ramping = GetRegistry("D" + GlobalV.GetRegName(GlobalV.RegKeyNames.MainRamping), true) == "True";
             GlobalV.Main.RampPause = Convert.ToInt32(GetRegistry("D" + GlobalV.GetRegName(GlobalV.RegKeyNames.MainRampPause), true));
             GlobalV.Main.RampStep = Convert.ToInt32(GetRegistry("D" + GlobalV.GetRegName(GlobalV.RegKeyNames.MainRampStep), true));
             GlobalV.Main.Speed = Convert.ToDouble(GetRegistry("D" + GlobalV.GetRegName(GlobalV.RegKeyNames.MainSpeed), true));
