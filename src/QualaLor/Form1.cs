@@ -541,32 +541,32 @@ namespace QualaLor
                             MainViewEnabled(false);
                             // Backs off the X limit in the opposite motor direction by the
                             // Get10mmOffset pulses, with ramping.
-                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.Get10mmSecFrequency, Utils.Get10mmOffset, getMdir(true), true, true, 20, 10, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
+                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.Get10mmSecFrequency, Utils.Get10mmOffset, getMdir(true), true, true, DefaultParams.Main.RampStep, DefaultParams.Main.RampPause, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
                             SendPTHATCommand();
                         }
                         if (GlobalV.Homed == 1)
                         {
                             // 999999999 pulses makes the approach effectively unbounded; the limit
                             // trigger is what ends it.
-                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.GetHomeFrequency, 999999999, getMdir(), true, false, 20, 10, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
+                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.GetHomeFrequency, 999999999, getMdir(), true, false, DefaultParams.Main.RampStep, DefaultParams.Main.RampPause, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
                             SendPTHATCommand();
 
                         }
                         if (GlobalV.Homed == 2)
                         {
-                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.Get10mmSecFrequency, Utils.Get10mmOffset, getMdir(true), true, true, 20, 10, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
+                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.Get10mmSecFrequency, Utils.Get10mmOffset, getMdir(true), true, true, DefaultParams.Main.RampStep, DefaultParams.Main.RampPause, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
                             SendPTHATCommand();
                         }
                         if (GlobalV.Homed == 3)
                         {
 
-                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.GetSeekFrequency, 999999999, getMdir(), true, false, 20, 10, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
+                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.GetSeekFrequency, 999999999, getMdir(), true, false, DefaultParams.Main.RampStep, DefaultParams.Main.RampPause, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
                             SendPTHATCommand();
                         }
                         if (GlobalV.Homed == 4)
                         {
 
-                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.GetHomeFrequency, Utils.GetHomePulses, getMdir(true), true, true, 20, 10, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
+                            PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.GetHomeFrequency, Utils.GetHomePulses, getMdir(true), true, true, DefaultParams.Main.RampStep, DefaultParams.Main.RampPause, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
                             SendPTHATCommand();
                         }
                         // The X limit was re-armed after the final move-off. Arming Y now makes
@@ -648,7 +648,7 @@ namespace QualaLor
                                 GlobalV.Calibration.Max = id._val;
                                 // An unbounded move in the opposite motor direction at home speed,
                                 // which the user ends with stop.
-                                PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.GetHomeFrequency, 999999999, getMdir(true), true, true, 20, 10, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
+                                PTHAT.SetAxis(PTHAT.CommandType.I, 0, PTHAT.Axis.X, Utils.GetHomeFrequency, 999999999, getMdir(true), true, true, DefaultParams.Main.RampStep, DefaultParams.Main.RampPause, PTHAT.ADClink.none, GlobalV.Settings.EnablePolarity);
                                 SendPTHATCommand();
                                 }
                                 else
