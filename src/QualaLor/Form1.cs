@@ -10,23 +10,6 @@ using System.Linq;
 using System.IO;
 using System.Text;
 
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 namespace QualaLor
 {
     public partial class Form1 : Form

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace QualaLor
 {
-/* http://http://reprap.org/wiki/RMCS-220_Commands  */
+/* http://reprap.org/wiki/RMCS-220_Commands  */
 
 public static class Replies
 {
