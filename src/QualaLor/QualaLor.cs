@@ -60,38 +60,38 @@ namespace QualaLor
         {
             // The lookbehind splits after each '*' and keeps the '*' on its piece. "A*B*" gives
             // "A*", "B*" and a trailing empty string.
-            List<string> Ca = Regex.Split(incommand, @"(?<=[*])").ToList();
+            List<string> pieces = Regex.Split(incommand, @"(?<=[*])").ToList();
             // Drops empty pieces so Last() below always has a character to read. An empty chunk
             // leaves nothing and clears Incommand.
-            Ca.RemoveAll(IsEmpty);
-            List<string> C = new List<string>();
-            foreach (string Cs in Ca)
+            pieces.RemoveAll(IsEmpty);
+            List<string> complete = new List<string>();
+            foreach (string piece in pieces)
             {
-                string R = Cs;
+                string reply = piece;
                 // A held fragment joins only the first piece of this chunk. If that piece still
                 // has no '*', the fragment keeps growing until one arrives.
                 if (Broke)
                 {
-                    R =  BrokeCommand + Cs;
+                    reply =  BrokeCommand + piece;
                     Broke = false;
                 }
-                if (R.Last() == '*')
+                if (reply.Last() == '*')
                 {
-                    C.Add(R);
+                    complete.Add(reply);
                 }
                 else
                 {
-                    BrokeCommand = R;
+                    BrokeCommand = reply;
                     Broke = true;
                 }
             }
             // Incommand is rebuilt from complete commands only, in arrival order.
             incommand = "";
-            if (C.Count > 0)
+            if (complete.Count > 0)
             {
-                foreach (string Cd in C)
+                foreach (string command in complete)
                 {
-                    incommand += Cd;
+                    incommand += command;
                 }
             }
         }
